@@ -1,0 +1,20 @@
+namespace Bank {
+    using System.Runtime.InteropServices;
+
+    [ClassInterface(ClassInterfaceType.None)]
+    [ComSourceInterfaces(typeof(IAccountEvents))]
+    public class Account : IAccount {
+        private static double interestRate = 0;
+
+        public double Rate {
+            get { return interestRate; }
+        }
+
+        public void SetRate(double d) {
+            // Only raises the event; the rate is never stored, so Rate keeps returning zero.
+            NewRate(d);
+        }
+
+        public event RateDelegate NewRate;
+    }
+}

@@ -1,0 +1,55 @@
+using System;
+using System.Security;
+using System.Runtime;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal class Module
+{
+   [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
+   [SuppressUnmanagedCodeSecurity] 
+   public static extern UInt32 _mainCRTStartup();  // C++ startup function
+
+   /// <summary>
+   /// Call only after i has stored a handle in this structure and before j frees it.
+   /// </summary>
+   public static unsafe void g(Unmanaged* l)
+   {
+      Managed hnd = k((b*)l); // fetch the managed object from the unmanaged structure
+      hnd.SayHello();
+   }
+
+   public static unsafe void h(Unmanaged* l)
+   {
+      j((b*)l);                // free the handle stored in this structure
+   }
+
+   [SpecialName]
+   public static unsafe b* i(b* l, Managed t)
+   {
+      GCHandle hnd =  GCHandle.Alloc(t); // create a garbage collector handle that keeps the object alive
+
+      // The handle is stored as a 32-bit integer at the start of the unmanaged structure.
+      System.IntPtr ptr = (IntPtr)hnd;
+      *(int*)l = ptr.ToInt32();
+      return l;
+   }
+   public static unsafe void j(b* l)
+   {
+      IntPtr z = new IntPtr(*(int*)l);
+      // The integer must be the value that i wrote. Casting it back to a GCHandle needs a handle
+      // that has not been freed.
+      GCHandle hnd = (GCHandle)z;
+      // Once freed, the object can be collected. Zeroing the slot keeps the stale value from being
+      // read again.
+      hnd.Free();
+      *(int*)l = 0;
+   }
+   public static unsafe Managed k(b* l)
+   {
+      IntPtr y = new IntPtr(*(int*)l);
+      GCHandle hnd = (GCHandle)y;
+      object obj = hnd.Target;
+      return (Managed)obj;
+   }
+}

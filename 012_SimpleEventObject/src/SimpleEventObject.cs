@@ -1,0 +1,23 @@
+namespace SimpleEventObject
+{
+	public interface ISendMsg
+	{
+		void FireBroadcastMsg(string strMsg);
+	}
+
+	public class SendMsg : System.EnterpriseServices.ServicedComponent, ISendMsg
+	{
+		public SendMsg()
+		{
+		}
+
+
+		/// <summary>
+		/// Body stays empty; calling this does nothing with strMsg itself.
+		/// </summary>
+		public void FireBroadcastMsg(string strMsg)
+		{
+
+		}
+	}
+}
