@@ -11,7 +11,7 @@ namespace Bank {
         }
 
         public void SetRate(double d) {
-            // Only raises the event; the rate is never stored, so Rate keeps returning zero.
+            interestRate = d;
             NewRate(d);
         }
 

@@ -12,7 +12,7 @@ namespace MyMath
     }
 
     [Serializable]
-    public class MathFunctions : ServicedComponent, IMathFunctions
+    public partial class MathFunctions : ServicedComponent, IMathFunctions
     {
         public int DoAdd(int Value1, int Value2)
         {

@@ -6,6 +6,8 @@ namespace ScriptableControl
     // Step 5 - Create a scriptable control
 	public partial class MyButton : System.Windows.Forms.Button, IObjectSafety
 	{
+		private const uint E_NOINTERFACE = 0x80004002;
+
 		public MyButton()
 		{
 		}

@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
-unsafe class Module
+unsafe partial class Module
 {
     [DllImport("testdll.dll", EntryPoint="Square", CharSet=CharSet.Auto)]
     public static extern int Square(Int16 nVal);
@@ -10,6 +10,8 @@ unsafe class Module
     /// <summary>
     /// Only LoadLibrary sets SetLastError, so Marshal.GetLastWin32Error is meaningful after it but
     /// not after FormatMessage.
+    /// FormatMessage writes into buff; size should not exceed its capacity, or native code writes
+    /// past the buffer.
     /// </summary>
     [DllImport("kernel32.dll", EntryPoint="FormatMessage", CharSet=CharSet.Auto)]
     public static extern int FormatMessage(int flags, void* source, int messageId, int langId, StringBuilder buff, int size, void* args);

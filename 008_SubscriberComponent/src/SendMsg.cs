@@ -6,7 +6,7 @@ namespace SubscriberComponent
     /// <summary>
     /// COM+ event subscriber; FireBroadcastMsg runs when the publisher fires the event.
     /// </summary>
-    public class SendMsg:ServicedComponent 
+    public class SendMsg:ServicedComponent, SimpleEventObject.ISendMsg
     {
         public SendMsg()
         {

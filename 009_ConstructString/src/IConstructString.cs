@@ -11,6 +11,8 @@ namespace ConstructString
 
 	public partial class CheckString : System.EnterpriseServices.ServicedComponent, ICheckString
     {
+        private string _ConstructorValue;
+
         public CheckString()
         {
         }

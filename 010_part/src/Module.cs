@@ -1,14 +1,35 @@
 using System;
 using System.Security;
+using System.Text;
 using System.Runtime;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 
-internal class Module
+internal partial class Module
 {
    [MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
    [SuppressUnmanagedCodeSecurity] 
    public static extern UInt32 _mainCRTStartup();  // C++ startup function
+
+   public static unsafe int Main(string[] args)
+   {
+      if (LoadLibrary("testdll.dll") == null)
+      {
+         StringBuilder text = new StringBuilder(256);
+         FormatMessage(0x1000 /* FORMAT_MESSAGE_FROM_SYSTEM */, null, Marshal.GetLastWin32Error(), 0, text, text.Capacity, null);
+         MessageBox(null, text.ToString(), "testdll.dll", 0);
+         return 1;
+      }
+      Managed managed = new Managed();
+      managed.SetName(args[0]);
+      Unmanaged u;
+      i((b*)&u, managed);
+      g(&u);
+      h(&u);
+      for (int n = 1; n < args.Length; n++)
+         Console.WriteLine("Square({0}) = {1}", args[n], Square(Int16.Parse(args[n])));
+      return 0;
+   }
 
    /// <summary>
    /// Call only after i has stored a handle in this structure and before j frees it.
@@ -52,4 +73,17 @@ internal class Module
       object obj = hnd.Target;
       return (Managed)obj;
    }
+}
+
+/// <summary>
+/// The 32-bit slot at the start of the unmanaged structure, where i stores the GCHandle.
+/// </summary>
+internal struct b
+{
+   public int handle;
+}
+
+internal struct Unmanaged
+{
+   public b slot;
 }

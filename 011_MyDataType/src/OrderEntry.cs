@@ -2,6 +2,10 @@ using System.Runtime.InteropServices;
 
 namespace MyDataType
 { 
+	public interface IOrderEntry
+	{
+	}
+
 	/// <summary>
 	/// Fixed CLSID lets COM clients find this class; changing it breaks existing registrations.
 	/// </summary>

@@ -5,6 +5,7 @@ namespace SimpleEventObject
 		void FireBroadcastMsg(string strMsg);
 	}
 
+	[System.EnterpriseServices.EventClass]
 	public class SendMsg : System.EnterpriseServices.ServicedComponent, ISendMsg
 	{
 		public SendMsg()

@@ -1,0 +1,5 @@
+/* testdll.dll, the program's own native DLL. */
+int Square(short nVal)
+{
+    return nVal * nVal;
+}
