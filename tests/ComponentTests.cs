@@ -9,9 +9,11 @@ public class ComponentTests
     public void SetRateRaisesNewRateAndStoresTheRate()
     {
         Bank.Account account = new Bank.Account();
+        Bank.IAccount client = account;
+        client.SetRate(1.5);
+        Assert.Equal(1.5, client.Rate);
         double raised = 0;
         account.NewRate += rate => raised = rate;
-        Bank.IAccount client = account;
         client.SetRate(4.5);
         Assert.Equal(4.5, raised);
         Assert.Equal(4.5, client.Rate);

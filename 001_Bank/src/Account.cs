@@ -12,7 +12,8 @@ namespace Bank {
 
         public void SetRate(double d) {
             interestRate = d;
-            NewRate(d);
+            if (NewRate != null)
+                NewRate(d);
         }
 
         public event RateDelegate NewRate;

@@ -15,5 +15,7 @@ class MessageBoxDemo
         IntPtr p2 = Marshal.StringToHGlobalAnsi(msg2);
 
         int n = WinApi.MessageBox(0, (char*)p1.ToPointer(), (char*)p2.ToPointer(), WinApi.MB_OK);
+        Marshal.FreeHGlobal(p1);
+        Marshal.FreeHGlobal(p2);
     }
 }

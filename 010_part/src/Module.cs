@@ -50,25 +50,25 @@ internal partial class Module
    {
       GCHandle hnd =  GCHandle.Alloc(t); // create a garbage collector handle that keeps the object alive
 
-      // The handle is stored as a 32-bit integer at the start of the unmanaged structure.
+      // The handle is stored as a pointer-sized integer at the start of the unmanaged structure.
       System.IntPtr ptr = (IntPtr)hnd;
-      *(int*)l = ptr.ToInt32();
+      *(IntPtr*)l = ptr;
       return l;
    }
    public static unsafe void j(b* l)
    {
-      IntPtr z = new IntPtr(*(int*)l);
+      IntPtr z = *(IntPtr*)l;
       // The integer must be the value that i wrote. Casting it back to a GCHandle needs a handle
       // that has not been freed.
       GCHandle hnd = (GCHandle)z;
       // Once freed, the object can be collected. Zeroing the slot keeps the stale value from being
       // read again.
       hnd.Free();
-      *(int*)l = 0;
+      *(IntPtr*)l = IntPtr.Zero;
    }
    public static unsafe Managed k(b* l)
    {
-      IntPtr y = new IntPtr(*(int*)l);
+      IntPtr y = *(IntPtr*)l;
       GCHandle hnd = (GCHandle)y;
       object obj = hnd.Target;
       return (Managed)obj;
@@ -76,11 +76,11 @@ internal partial class Module
 }
 
 /// <summary>
-/// The 32-bit slot at the start of the unmanaged structure, where i stores the GCHandle.
+/// The pointer-sized slot at the start of the unmanaged structure, where i stores the GCHandle.
 /// </summary>
 internal struct b
 {
-   public int handle;
+   public IntPtr handle;
 }
 
 internal struct Unmanaged
