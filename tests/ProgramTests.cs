@@ -30,14 +30,14 @@ public class ProgramTests
     [Fact]
     public void CsDelegatePrintsSinThenTanOfOneRadian()
     {
-        AssertRun(Path.Combine(Output("003_CsDelegate"), "CsDelegate.exe"), "",
+        AssertRun(Path.Combine(Output("CsDelegate"), "CsDelegate.exe"), "",
             string.Format("Sin of 1.0 radians is {0}\nTan of 1.0 radians is {1}\n", Math.Sin(1.0), Math.Tan(1.0)), 0);
     }
 
     [Fact]
     public void ModuleGreetsTheNameAndSquaresTheNumbers()
     {
-        AssertRun(Path.Combine(Output("010_part"), "Module.exe"), "World 3 12", "Hello, World\nSquare(3) = 9\nSquare(12) = 144\n", 0);
+        AssertRun(Path.Combine(Output("Module"), "Module.exe"), "World 3 12", "Hello, World\nSquare(3) = 9\nSquare(12) = 144\n", 0);
     }
 
     [Fact]
@@ -46,7 +46,7 @@ public class ProgramTests
         string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(folder);
         foreach (string file in new[] { "Module.exe", "Module.exe.config", "kernel32.dll", "User32.dll" })
-            File.Copy(Path.Combine(Output("010_part"), file), Path.Combine(folder, file));
+            File.Copy(Path.Combine(Output("Module"), file), Path.Combine(folder, file));
         try
         {
             AssertRun(Path.Combine(folder, "Module.exe"), "World 3", "[testdll.dll] No such file or directory\n", 1);
@@ -60,6 +60,6 @@ public class ProgramTests
     [Fact]
     public void MessageBoxDemoShowsCaptionAndText()
     {
-        AssertRun(Path.Combine(Output("007_part"), "MessageBoxDemo.exe"), "", "[Testing...] Called from Unsafe Code\n", 0);
+        AssertRun(Path.Combine(Output("MessageBoxDemo"), "MessageBoxDemo.exe"), "", "[Testing...] Called from Unsafe Code\n", 0);
     }
 }
