@@ -23,67 +23,65 @@ internal partial class Module
       Managed managed = new Managed();
       managed.SetName(args[0]);
       Unmanaged u;
-      i((b*)&u, managed);
-      g(&u);
-      h(&u);
+      StoreManaged(&u.slot, managed);
+      SayHello(&u);
+      ReleaseManaged(&u);
       for (int n = 1; n < args.Length; n++)
          Console.WriteLine("Square({0}) = {1}", args[n], Square(Int16.Parse(args[n])));
       return 0;
    }
 
    /// <summary>
-   /// Call only after i has stored a handle in this structure and before j frees it.
+   /// Call only after StoreManaged has stored a handle in this structure and before FreeHandle frees
+   /// it.
    /// </summary>
-   public static unsafe void g(Unmanaged* l)
+   public static unsafe void SayHello(Unmanaged* u)
    {
-      Managed hnd = k((b*)l); // fetch the managed object from the unmanaged structure
-      hnd.SayHello();
+      Managed managed = GetManaged(&u->slot); // fetch the managed object from the unmanaged structure
+      managed.SayHello();
    }
 
-   public static unsafe void h(Unmanaged* l)
+   public static unsafe void ReleaseManaged(Unmanaged* u)
    {
-      j((b*)l);                // free the handle stored in this structure
+      FreeHandle(&u->slot); // free the handle stored in this structure
    }
 
    [SpecialName]
-   public static unsafe b* i(b* l, Managed t)
+   public static unsafe HandleSlot* StoreManaged(HandleSlot* slot, Managed managed)
    {
-      GCHandle hnd =  GCHandle.Alloc(t); // create a garbage collector handle that keeps the object alive
+      GCHandle hnd =  GCHandle.Alloc(managed); // create a garbage collector handle that keeps the object alive
 
       // The handle is stored as a pointer-sized integer at the start of the unmanaged structure.
-      System.IntPtr ptr = (IntPtr)hnd;
-      *(IntPtr*)l = ptr;
-      return l;
+      slot->handle = (IntPtr)hnd;
+      return slot;
    }
-   public static unsafe void j(b* l)
+   public static unsafe void FreeHandle(HandleSlot* slot)
    {
-      IntPtr z = *(IntPtr*)l;
-      // The integer must be the value that i wrote. Casting it back to a GCHandle needs a handle
-      // that has not been freed.
-      GCHandle hnd = (GCHandle)z;
+      // The integer must be the value that StoreManaged wrote. Casting it back to a GCHandle needs
+      // a handle that has not been freed.
+      GCHandle hnd = (GCHandle)slot->handle;
       // Once freed, the object can be collected. Zeroing the slot keeps the stale value from being
       // read again.
       hnd.Free();
-      *(IntPtr*)l = IntPtr.Zero;
+      slot->handle = IntPtr.Zero;
    }
-   public static unsafe Managed k(b* l)
+   public static unsafe Managed GetManaged(HandleSlot* slot)
    {
-      IntPtr y = *(IntPtr*)l;
-      GCHandle hnd = (GCHandle)y;
-      object obj = hnd.Target;
-      return (Managed)obj;
+      GCHandle hnd = (GCHandle)slot->handle;
+      return (Managed)hnd.Target;
    }
 }
 
 /// <summary>
-/// The pointer-sized slot at the start of the unmanaged structure, where i stores the GCHandle.
+/// The pointer-sized slot at the start of the unmanaged structure, where StoreManaged stores the
+/// GCHandle.
 /// </summary>
-internal struct b
+internal struct HandleSlot
 {
    public IntPtr handle;
 }
 
 internal struct Unmanaged
 {
-   public b slot;
+   public HandleSlot slot;
 }
