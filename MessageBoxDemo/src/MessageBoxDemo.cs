@@ -6,16 +6,16 @@ class MessageBoxDemo
     [STAThread]
     unsafe static void Main(string[] args)
     {
-        string msg = "Called from Unsafe Code";
+        string text = "Called from Unsafe Code";
         // Copies the text into unmanaged null-terminated ANSI bytes; the char* casts below only
         // retype these addresses.
-        IntPtr p1 = Marshal.StringToHGlobalAnsi(msg);
+        IntPtr pText = Marshal.StringToHGlobalAnsi(text);
 
-        string msg2 = "Testing...";
-        IntPtr p2 = Marshal.StringToHGlobalAnsi(msg2);
+        string caption = "Testing...";
+        IntPtr pCaption = Marshal.StringToHGlobalAnsi(caption);
 
-        int n = WinApi.MessageBox(0, (char*)p1.ToPointer(), (char*)p2.ToPointer(), WinApi.MB_OK);
-        Marshal.FreeHGlobal(p1);
-        Marshal.FreeHGlobal(p2);
+        WinApi.MessageBox(0, (char*)pText.ToPointer(), (char*)pCaption.ToPointer(), WinApi.MB_OK);
+        Marshal.FreeHGlobal(pText);
+        Marshal.FreeHGlobal(pCaption);
     }
 }
