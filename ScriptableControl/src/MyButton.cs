@@ -3,7 +3,6 @@ namespace ScriptableControl
     using System;
     using System.Windows.Forms;
 
-    // Step 5 - Create a scriptable control
 	public partial class MyButton : System.Windows.Forms.Button, IObjectSafety
 	{
 		private const uint E_NOINTERFACE = 0x80004002;
